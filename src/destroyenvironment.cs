@@ -17,9 +17,9 @@ public class destroyenvironment : MonoBehaviour
 		if (p == null) {
 			p = GameObject.FindGameObjectWithTag ("Player");
 		}
-		// The sum of both x positions is compared; for example, player at -20 and piece at -14
+		// The gap between the player's x and this piece's x is compared; for example, player at -20 and piece at 14
 		// gives -34, which hides the piece.
-		if (p.transform.position.x+  this.gameObject.transform.position.x <  -33) {
+		if (p.transform.position.x-  this.gameObject.transform.position.x <  -33) {
 
 
 			this.gameObject.SetActive (false);

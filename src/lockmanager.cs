@@ -81,7 +81,7 @@ public class Lockmanager : MonoBehaviour
 	public void mskip()
 	{
 
-
+		admob.Admob.Instance ().showRewardedVideo ();
 
 	}
 	public void skip (int U)

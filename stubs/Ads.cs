@@ -42,6 +42,16 @@ namespace admob
 		public void removeBanner (string name) { Console.WriteLine ("[AdMob] removed banner " + name); }
 		public void removeNativeBanner (string name) { Console.WriteLine ("[AdMob] removed native " + name); }
 		public void loadRewardedVideo (string rewardedVideoID) { rewardedVideo.Request (); }
+
+		public void showRewardedVideo ()
+		{
+			if (!rewardedVideo.Use ()) {
+				Console.WriteLine ("[AdMob] rewarded video not ready");
+				return;
+			}
+			Console.WriteLine ("[AdMob] rewarded video shown");
+			rewardedVideoEventHandler?.Invoke (AdmobEvent.onRewarded, "");
+		}
 	}
 }
 
