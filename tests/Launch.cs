@@ -19,6 +19,11 @@ public abstract class Launch
 		Console.SetOut (printed);
 	}
 
+	protected string[] Lines ()
+	{
+		return printed.ToString ().Split ('\n', StringSplitOptions.RemoveEmptyEntries);
+	}
+
 	protected static T Add<T> (string name, string tag = "Untagged") where T : Component, new()
 	{
 		return new GameObject (name) { tag = tag }.AddComponent<T> ();
