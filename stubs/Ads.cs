@@ -3,6 +3,29 @@
 using System;
 using UnityEngine;
 
+/// <summary>
+/// An ad that a network loads on request: ready from the frame after the request, used up when shown.
+/// </summary>
+class AdLoad
+{
+	int requested = -1;
+	public bool Ready => requested >= 0 && Time.frameCount > requested;
+
+	public void Request ()
+	{
+		if (!Ready)
+			requested = Time.frameCount;
+	}
+
+	public bool Use ()
+	{
+		if (!Ready)
+			return false;
+		requested = -1;
+		return true;
+	}
+}
+
 namespace admob
 {
 	public delegate void AdmobEventHandler (string eventName, string msg);
@@ -22,7 +45,7 @@ namespace admob
 		public static readonly AdSize Banner = new AdSize (320, 50);
 		readonly int width, height;
 		public AdSize (int width, int height) { this.width = width; this.height = height; }
-		public override string ToString () { return width + "x" + height; }
+		public override string ToString () => width + "x" + height;
 	}
 
 	public class Admob
@@ -31,17 +54,17 @@ namespace admob
 		readonly AdLoad interstitial = new AdLoad (), rewardedVideo = new AdLoad ();
 		public event AdmobEventHandler rewardedVideoEventHandler;
 
-		public static Admob Instance () { return instance ??= new Admob (); }
+		public static Admob Instance () => instance ??= new Admob ();
 		public void setTesting (bool testing) { }
 		public void initAdmob (string bannerID, string fullID) { }
-		public void loadInterstitial () { interstitial.Request (); }
-		public bool isInterstitialReady () { return interstitial.Ready; }
-		public void showInterstitial () { Console.WriteLine (interstitial.Use () ? "[AdMob] interstitial shown" : "[AdMob] interstitial not ready"); }
-		public void showBannerRelative (AdSize size, AdPosition position, int marginY, string name) { Console.WriteLine ("[AdMob] banner " + name + " " + size + " " + position); }
-		public void showNativeBannerRelative (AdSize size, AdPosition position, int marginY, string nativeID, string name) { Console.WriteLine ("[AdMob] native " + name + " " + size + " " + position); }
-		public void removeBanner (string name) { Console.WriteLine ("[AdMob] removed banner " + name); }
-		public void removeNativeBanner (string name) { Console.WriteLine ("[AdMob] removed native " + name); }
-		public void loadRewardedVideo (string rewardedVideoID) { rewardedVideo.Request (); }
+		public void loadInterstitial () => interstitial.Request ();
+		public bool isInterstitialReady () => interstitial.Ready;
+		public void showInterstitial () => Console.WriteLine (interstitial.Use () ? "[AdMob] interstitial shown" : "[AdMob] interstitial not ready");
+		public void showBannerRelative (AdSize size, AdPosition position, int marginY, string name) => Console.WriteLine ("[AdMob] banner " + name + " " + size + " " + position);
+		public void showNativeBannerRelative (AdSize size, AdPosition position, int marginY, string nativeID, string name) => Console.WriteLine ("[AdMob] native " + name + " " + size + " " + position);
+		public void removeBanner (string name) => Console.WriteLine ("[AdMob] removed banner " + name);
+		public void removeNativeBanner (string name) => Console.WriteLine ("[AdMob] removed native " + name);
+		public void loadRewardedVideo (string rewardedVideoID) => rewardedVideo.Request ();
 
 		public void showRewardedVideo ()
 		{
@@ -60,9 +83,9 @@ namespace UnityEngine.Advertisements
 	public static class Advertisement
 	{
 		internal static AdLoad video = new AdLoad ();
-		public static void Initialize (string gameId) { video.Request (); }
-		public static bool IsReady () { return video.Ready; }
-		public static void Show () { Console.WriteLine ("[Unity Ads] video shown"); }
+		public static void Initialize (string gameId) => video.Request ();
+		public static bool IsReady () => video.Ready;
+		public static void Show () => Console.WriteLine ("[Unity Ads] video shown");
 	}
 }
 
@@ -71,8 +94,8 @@ public static class AppLovin
 	internal static AdLoad interstitial = new AdLoad ();
 	public static void SetSdkKey (string sdkKey) { }
 	public static void InitializeSdk () { }
-	public static void PreloadInterstitial () { interstitial.Request (); }
-	public static bool IsPreloadedInterstitialVideo () { return interstitial.Ready; }
+	public static void PreloadInterstitial () => interstitial.Request ();
+	public static bool IsPreloadedInterstitialVideo () => interstitial.Ready;
 
 	public static void ShowInterstitial ()
 	{
@@ -92,8 +115,8 @@ namespace Heyzap
 	public static class HZInterstitialAd
 	{
 		internal static AdLoad interstitial = new AdLoad ();
-		public static void Fetch () { interstitial.Request (); }
-		public static void Show () { Console.WriteLine (interstitial.Use () ? "[Heyzap] interstitial shown" : "[Heyzap] interstitial not ready"); }
+		public static void Fetch () => interstitial.Request ();
+		public static void Show () => Console.WriteLine (interstitial.Use () ? "[Heyzap] interstitial shown" : "[Heyzap] interstitial not ready");
 	}
 }
 
@@ -103,6 +126,6 @@ namespace StartApp
 	{
 		public static void init () { }
 		public static void loadAd () { }
-		public static void showSplash () { Console.WriteLine ("[StartApp] splash shown"); }
+		public static void showSplash () => Console.WriteLine ("[StartApp] splash shown");
 	}
 }

@@ -11,8 +11,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		string ownName;
-		public virtual string name { get { return ownName; } set { ownName = value; } }
+		public virtual string name { get; set; }
 
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation)
 		{
@@ -34,10 +33,7 @@ namespace UnityEngine
 				g.destroyed = true;
 		}
 
-		public static T FindObjectOfType<T> ()
-		{
-			return Engine.Live<T> (c => true).FirstOrDefault ();
-		}
+		public static T FindObjectOfType<T> () => Engine.Live<T> (c => true).FirstOrDefault ();
 	}
 
 	public sealed class GameObject : Object
@@ -55,10 +51,10 @@ namespace UnityEngine
 			Engine.objects.Add (this);
 		}
 
-		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return active; } }
-		public void SetActive (bool value) { active = value; }
-		public T GetComponent<T> () { return components.OfType<T> ().FirstOrDefault (); }
+		public GameObject gameObject => this;
+		public bool activeSelf => active;
+		public void SetActive (bool value) => active = value;
+		public T GetComponent<T> () => components.OfType<T> ().FirstOrDefault ();
 
 		public T AddComponent<T> () where T : Component, new()
 		{
@@ -69,24 +65,18 @@ namespace UnityEngine
 			return c;
 		}
 
-		public static GameObject Find (string name)
-		{
-			return Engine.objects.FirstOrDefault (o => o.active && o.name == name);
-		}
+		public static GameObject Find (string name) => Engine.objects.FirstOrDefault (o => o.active && o.name == name);
 
-		public static GameObject FindGameObjectWithTag (string tag)
-		{
-			return Engine.objects.FirstOrDefault (o => o.active && o.tag == tag);
-		}
+		public static GameObject FindGameObjectWithTag (string tag) => Engine.objects.FirstOrDefault (o => o.active && o.tag == tag);
 	}
 
 	public class Component : Object
 	{
 		public GameObject gameObject;
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } }
-		public T GetComponent<T> () { return gameObject.GetComponent<T> (); }
+		public override string name { get => gameObject.name; set => gameObject.name = value; }
+		public Transform transform => gameObject.transform;
+		public string tag => gameObject.tag;
+		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 	}
 
 	public class Transform : Component
@@ -101,7 +91,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		public void StartCoroutine (IEnumerator routine) { Engine.Step (routine); }
+		public void StartCoroutine (IEnumerator routine) => Engine.Step (routine);
 	}
 
 	public class Animator : Behaviour
@@ -118,7 +108,7 @@ namespace UnityEngine
 	{
 		public Vector3 center;
 		public Vector3 size = new Vector3 (1, 1, 1);
-		public override Bounds bounds { get { return new Bounds (transform.position + center, size); } }
+		public override Bounds bounds => new Bounds (transform.position + center, size);
 	}
 
 	public struct Bounds
@@ -136,10 +126,10 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public float this [int i] { get { return i == 0 ? x : i == 1 ? y : z; } }
-		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
-		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator * (Vector3 a, float f) { return new Vector3 (a.x * f, a.y * f, a.z * f); }
+		public float this [int i] => i == 0 ? x : i == 1 ? y : z;
+		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
+		public static Vector3 operator - (Vector3 a, Vector3 b) => new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
+		public static Vector3 operator * (Vector3 a, float f) => new Vector3 (a.x * f, a.y * f, a.z * f);
 	}
 
 	public struct Quaternion
@@ -154,26 +144,26 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public static float Clamp (float value, float min, float max) { return Math.Clamp (value, min, max); }
+		public static float Clamp (float value, float min, float max) => Math.Clamp (value, min, max);
 	}
 
 	public static class Debug
 	{
-		public static void Log (object message) { Console.WriteLine (message); }
+		public static void Log (object message) => Console.WriteLine (message);
 		public static void DrawRay (Vector3 start, Vector3 dir, Color color) { }
 	}
 
 	public static class Random
 	{
 		static System.Random numbers = new System.Random ();
-		public static int RandomRange (int min, int max) { return numbers.Next (min, max); }
+		public static int RandomRange (int min, int max) => numbers.Next (min, max);
 	}
 
 	public static class PlayerPrefs
 	{
 		internal static Dictionary<string, int> ints = new Dictionary<string, int> ();
-		public static int GetInt (string key) { return ints.GetValueOrDefault (key); }
-		public static void SetInt (string key, int value) { ints [key] = value; }
+		public static int GetInt (string key) => ints.GetValueOrDefault (key);
+		public static void SetInt (string key, int value) => ints [key] = value;
 	}
 
 	public static class AudioListener
@@ -187,7 +177,7 @@ namespace UnityEngine
 		public static string loadedLevelName;
 		public static void LoadLevel (string name) { loadedLevelName = name; Console.WriteLine ("[Application] level " + name); }
 		public static void LoadLevel (int index) { loadedLevel = index; Console.WriteLine ("[Application] level " + index); }
-		public static void OpenURL (string url) { Console.WriteLine ("[Application] open " + url); }
+		public static void OpenURL (string url) => Console.WriteLine ("[Application] open " + url);
 	}
 
 	public static class Resources
@@ -212,7 +202,7 @@ namespace UnityEngine
 	public class WaitForSeconds
 	{
 		internal float seconds;
-		public WaitForSeconds (float seconds) { this.seconds = seconds; }
+		public WaitForSeconds (float seconds) => this.seconds = seconds;
 	}
 
 	public struct RaycastHit
@@ -231,13 +221,13 @@ namespace UnityEngine
 				Bounds b = c.bounds;
 				float enter = 0, leave = maxDistance;
 				for (int i = 0; i < 3; i++) {
-					float d = direction [i] / length, t1 = (b.min [i] - origin [i]) / d, t2 = (b.max [i] - origin [i]) / d;
-					if (d == 0 && (origin [i] < b.min [i] || origin [i] > b.max [i]))
-						leave = -1;
-					else if (d != 0) {
+					float d = direction [i] / length;
+					if (d != 0) {
+						float t1 = (b.min [i] - origin [i]) / d, t2 = (b.max [i] - origin [i]) / d;
 						enter = Math.Max (enter, Math.Min (t1, t2));
 						leave = Math.Min (leave, Math.Max (t1, t2));
-					}
+					} else if (origin [i] < b.min [i] || origin [i] > b.max [i])
+						leave = -1;
 				}
 				// enter stays 0 for a box around the origin, which the ray does not hit.
 				if (enter > 0 && enter <= leave && enter <= nearest) {
@@ -301,10 +291,7 @@ namespace UnityEngine
 			objects.RemoveAll (o => o.destroyed);
 		}
 
-		internal static List<T> Live<T> (Func<T, bool> on)
-		{
-			return objects.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<T> ()).Where (on).ToList ();
-		}
+		internal static List<T> Live<T> (Func<T, bool> on) => objects.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<T> ()).Where (on).ToList ();
 
 		// Unity's messages may be private, so they are found by name.
 		internal static void Call (Component c, string message, params object[] args)
@@ -323,29 +310,6 @@ namespace UnityEngine
 			for (int i = 0; i < 3; i++)
 				if (a.max [i] < b.min [i] || b.max [i] < a.min [i])
 					return false;
-			return true;
-		}
-	}
-
-	/// <summary>
-	/// An ad that a network loads on request: ready from the frame after the request, used up when shown.
-	/// </summary>
-	class AdLoad
-	{
-		int requested = -1;
-		public bool Ready { get { return requested >= 0 && Time.frameCount > requested; } }
-
-		public void Request ()
-		{
-			if (!Ready)
-				requested = Time.frameCount;
-		}
-
-		public bool Use ()
-		{
-			if (!Ready)
-				return false;
-			requested = -1;
 			return true;
 		}
 	}
