@@ -34,9 +34,8 @@ public class Lockmanager : MonoBehaviour
 		
 			locks [i].SetActive (false);
 			skips [i].SetActive (false);
-			// skips needs at least unlockstatus+2 entries, or this throws
-			// IndexOutOfRangeException.
-			skips [i+1].SetActive (true);
+			// The last level has no next skip.
+			if (i + 1 < skips.Length) skips [i+1].SetActive (true);
 
 		}
 
@@ -78,6 +77,11 @@ public class Lockmanager : MonoBehaviour
 		Debug.Log ("Event: " + eventName);
 	}
 
+	void OnDestroy ()
+	{
+		admob.Admob.Instance ().rewardedVideoEventHandler -= AdManager_rewardedVideoEventHandler;
+	}
+
 	public void mskip()
 	{
 
@@ -99,7 +103,7 @@ public class Lockmanager : MonoBehaviour
 
 						locks [i].SetActive (false);
 						skips [i].SetActive (false);
-						skips [i + 1].SetActive (true);
+						if (i + 1 < skips.Length) skips [i + 1].SetActive (true);
 
 					}
 			}

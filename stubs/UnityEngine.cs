@@ -29,8 +29,11 @@ namespace UnityEngine
 
 		public static void Destroy (Object obj)
 		{
-			if (obj is GameObject g)
+			if (obj is GameObject g) {
 				g.destroyed = true;
+				foreach (Component c in g.components)
+					Engine.Call (c, "OnDestroy");
+			}
 		}
 
 		public static T FindObjectOfType<T> () => Engine.Live<T> (c => true).FirstOrDefault ();

@@ -54,7 +54,7 @@ public class AdTests : Launch
 		printed.GetStringBuilder ().Clear ();
 		ads.func1 ();
 		ads.func6 ();
-		Assert.Equal (new[] { "[AdMob] banner defaultBanner 320x50 TOP_LEFT", "[AdMob] removed native defaultNativeBanner" }, Lines ());
+		Assert.Equal (new[] { "[AdMob] banner defaultBanner 320x50 TOP_LEFT", "[AdMob] removed native Native1", "[AdMob] removed native Native2", "[AdMob] removed native Native3" }, Lines ());
 	}
 
 	[Fact]

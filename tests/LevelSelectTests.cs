@@ -17,7 +17,7 @@ public class LevelSelectTests : Launch
 	{
 		Lockmanager lockmanager = Add<Lockmanager> ("lockmanager");
 		lockmanager.locks = Objects ("lock", 5);
-		lockmanager.skips = Objects ("skip", 6);
+		lockmanager.skips = Objects ("skip", 5);
 		lockmanager.novideo = new GameObject ("novideo");
 		lockmanager.novideo.SetActive (false);
 		return lockmanager;
@@ -34,6 +34,19 @@ public class LevelSelectTests : Launch
 		Assert.Equal (1, PlayerPrefs.GetInt ("unlockstatus"));
 		Assert.False (lockmanager.locks [1].activeSelf || lockmanager.skips [1].activeSelf);
 		Assert.True (lockmanager.locks [2].activeSelf && lockmanager.skips [2].activeSelf);
+	}
+
+	[Fact]
+	public void ARewardAfterTheLevelSelectIsLoadedAgainUnlocksOneLevel ()
+	{
+		Lockmanager left = LevelSelect ();
+		Engine.Frame (0.1f);
+		Object.Destroy (left.gameObject);
+		Lockmanager lockmanager = LevelSelect ();
+		Engine.Frame (0.1f);
+		Engine.Frame (0.1f);
+		lockmanager.mskip ();
+		Assert.Equal (1, PlayerPrefs.GetInt ("unlockstatus"));
 	}
 
 	[Fact]
@@ -70,6 +83,22 @@ public class LevelSelectTests : Launch
 		Lockmanager lockmanager = LevelSelect ();
 		Engine.Frame (0.1f);
 		Assert.Equal (new[] { true, false, false, true, true }, System.Array.ConvertAll (lockmanager.locks, l => l.activeSelf));
-		Assert.Equal (new[] { false, false, false, true, false, false }, System.Array.ConvertAll (lockmanager.skips, s => s.activeSelf));
+		Assert.Equal (new[] { false, false, false, true, false }, System.Array.ConvertAll (lockmanager.skips, s => s.activeSelf));
+	}
+
+	[Fact]
+	public void TheLastLevelUnlocksAndLoadsAgainWithNoNextSkip ()
+	{
+		PlayerPrefs.SetInt ("unlockstatus", 3);
+		Lockmanager lockmanager = LevelSelect ();
+		Engine.Frame (0.1f);
+		Engine.Frame (0.1f);
+		lockmanager.skip (4);
+		Object.Destroy (lockmanager.gameObject);
+		lockmanager = LevelSelect ();
+		Engine.Frame (0.1f);
+		Assert.Equal (4, PlayerPrefs.GetInt ("unlockstatus"));
+		Assert.Equal (new[] { true, false, false, false, false }, System.Array.ConvertAll (lockmanager.locks, l => l.activeSelf));
+		Assert.DoesNotContain (lockmanager.skips, s => s.activeSelf);
 	}
 }
