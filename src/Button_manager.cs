@@ -52,7 +52,7 @@ public class Button_manager : MonoBehaviour
 		Application.LoadLevel (Application.loadedLevel);
 	}
 
-	IEnumerator bb (float time)
+	IEnumerator enableanimator (float time)
 	{
 		yield return new WaitForSeconds (time);
 		this.gameObject.GetComponent<Animator> ().enabled = true;

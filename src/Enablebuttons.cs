@@ -10,10 +10,10 @@ public float time1;
 	void Start ()
 	{
 
-			StartCoroutine (bb (time1));
+			StartCoroutine (enableanimator (time1));
 	}
 	
-	IEnumerator bb (float time)
+	IEnumerator enableanimator (float time)
 	{
 		yield return new WaitForSeconds (time);
 		// The Animator stays off until time1 seconds have passed.

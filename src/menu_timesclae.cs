@@ -23,10 +23,10 @@ public class menu_timesclae : MonoBehaviour
 
 		if (other.tag == "Enemy") {
 			StartCoroutine (menutime ());	
-			StartCoroutine (menutime1 (other.gameObject));	
+			StartCoroutine (disableai (other.gameObject));	
 		} else if (other.tag == "Player") {
 			StartCoroutine (menutime ());	
-			StartCoroutine (menutime1 (other.gameObject));	
+			StartCoroutine (disableai (other.gameObject));	
 		}
 
 		Debug.Log (other.gameObject.tag);
@@ -47,7 +47,7 @@ public class menu_timesclae : MonoBehaviour
 
 
 
-	IEnumerator menutime1 (GameObject g)
+	IEnumerator disableai (GameObject g)
 	{
 		// At 0.2 scale, 0.65 here is about 3.25 real seconds, before menutime resets the scale.
 		yield return new WaitForSeconds (0.65f);
