@@ -33,8 +33,7 @@ public class Enable_collider : MonoBehaviour
 
 
 		
-			GameObject	lAsset = GameObject.Find ("limit");	
-				lAsset.gameObject.GetComponent<BoxCollider>().enabled=true;
+				GameObject.Find ("limit").GetComponent<BoxCollider>().enabled=true;
 			}
 
 

@@ -35,8 +35,7 @@ public class playareaads : MonoBehaviour {
 		AppLovin.PreloadInterstitial ();
 
 		//Heyzap
-		string publisher_id ="YOUR_HEYZAP_PUBLISHER_ID";
-		HeyzapAds.Start(publisher_id, HeyzapAds.FLAG_NO_OPTIONS);
+		HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
 		HZInterstitialAd.Fetch();
 	
 	}
