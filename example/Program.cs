@@ -58,11 +58,10 @@ Engine.Frame (0.5f);
 Console.WriteLine ("== Level select");
 Lockmanager lockmanager = new GameObject ("lockmanager").AddComponent<Lockmanager> ();
 lockmanager.locks = new GameObject[5];
-lockmanager.skips = new GameObject[6];
-for (int i = 0; i < 6; i++) {
+lockmanager.skips = new GameObject[5];
+for (int i = 0; i < 5; i++) {
 	lockmanager.skips [i] = new GameObject ("skip " + i);
-	if (i < 5)
-		lockmanager.locks [i] = new GameObject ("lock " + i);
+	lockmanager.locks [i] = new GameObject ("lock " + i);
 }
 lockmanager.novideo = new GameObject ("novideo");
 lockmanager.novideo.SetActive (false);
